@@ -25,6 +25,142 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     private global::System.Windows.Forms.CheckBox CheckBoxMatchCase;
     private global::System.Windows.Forms.Button ButtonAll;
     private global::System.Windows.Forms.CheckBox CheckBoxWord;
+    private global::System.Windows.Forms.Button ButtonFind;
+
+    //メモ: 以下のプロシージャは Windows フォーム デザイナで必要です。
+    //Windows フォーム デザイナを使用して変更できます。
+    //コード エディタを使って変更しないでください。
+    private void InitializeComponent()
+    {
+        this.LabelFind = new global::System.Windows.Forms.Label();
+        this.TextBoxInfo = new global::System.Windows.Forms.TextBox();
+        this.LabelReplace = new global::System.Windows.Forms.Label();
+        this.TextBoxReplace = new global::System.Windows.Forms.TextBox();
+        this.CheckBoxMatchCase = new global::System.Windows.Forms.CheckBox();
+        this.CheckBoxWord = new global::System.Windows.Forms.CheckBox();
+        this.ButtonFind = new global::System.Windows.Forms.Button();
+        this.ButtonReplace = new global::System.Windows.Forms.Button();
+        this.ButtonReplaceAll = new global::System.Windows.Forms.Button();
+        this.ButtonAll = new global::System.Windows.Forms.Button();
+        this.ButtonClose = new global::System.Windows.Forms.Button();
+        this.SuspendLayout();
+        //
+        //LabelFind
+        //
+        this.LabelFind.AutoSize = true;
+        this.LabelFind.Location = new global::System.Drawing.Point(12, 15);
+        this.LabelFind.Name = "LabelFind";
+        this.LabelFind.TabIndex = 0;
+        this.LabelFind.Text = "Find what:";
+        //
+        //TextBoxInfo
+        //
+        this.TextBoxInfo.Location = new global::System.Drawing.Point(100, 12);
+        this.TextBoxInfo.Name = "TextBoxInfo";
+        this.TextBoxInfo.Size = new global::System.Drawing.Size(220, 20);
+        this.TextBoxInfo.TabIndex = 1;
+        //
+        //LabelReplace
+        //
+        this.LabelReplace.AutoSize = true;
+        this.LabelReplace.Location = new global::System.Drawing.Point(12, 41);
+        this.LabelReplace.Name = "LabelReplace";
+        this.LabelReplace.TabIndex = 2;
+        this.LabelReplace.Text = "Replace with:";
+        //
+        //TextBoxReplace
+        //
+        this.TextBoxReplace.Location = new global::System.Drawing.Point(100, 38);
+        this.TextBoxReplace.Name = "TextBoxReplace";
+        this.TextBoxReplace.Size = new global::System.Drawing.Size(220, 20);
+        this.TextBoxReplace.TabIndex = 3;
+        //
+        //CheckBoxMatchCase
+        //
+        this.CheckBoxMatchCase.AutoSize = true;
+        this.CheckBoxMatchCase.Location = new global::System.Drawing.Point(12, 70);
+        this.CheckBoxMatchCase.Name = "CheckBoxMatchCase";
+        this.CheckBoxMatchCase.TabIndex = 4;
+        this.CheckBoxMatchCase.Text = "Match case";
+        //
+        //CheckBoxWord
+        //
+        this.CheckBoxWord.AutoSize = true;
+        this.CheckBoxWord.Location = new global::System.Drawing.Point(12, 93);
+        this.CheckBoxWord.Name = "CheckBoxWord";
+        this.CheckBoxWord.TabIndex = 5;
+        this.CheckBoxWord.Text = "Match whole word only";
+        //
+        //ButtonFind
+        //
+        this.ButtonFind.Location = new global::System.Drawing.Point(335, 10);
+        this.ButtonFind.Name = "ButtonFind";
+        this.ButtonFind.Size = new global::System.Drawing.Size(100, 23);
+        this.ButtonFind.TabIndex = 6;
+        this.ButtonFind.Text = "Find Next";
+        this.ButtonFind.Click += new global::System.EventHandler(this.ButtonFind_Click);
+        //
+        //ButtonReplace
+        //
+        this.ButtonReplace.Location = new global::System.Drawing.Point(335, 39);
+        this.ButtonReplace.Name = "ButtonReplace";
+        this.ButtonReplace.Size = new global::System.Drawing.Size(100, 23);
+        this.ButtonReplace.TabIndex = 7;
+        this.ButtonReplace.Text = "Replace";
+        this.ButtonReplace.Click += new global::System.EventHandler(this.ButtonReplace_Click);
+        //
+        //ButtonReplaceAll
+        //
+        this.ButtonReplaceAll.Location = new global::System.Drawing.Point(335, 68);
+        this.ButtonReplaceAll.Name = "ButtonReplaceAll";
+        this.ButtonReplaceAll.Size = new global::System.Drawing.Size(100, 23);
+        this.ButtonReplaceAll.TabIndex = 8;
+        this.ButtonReplaceAll.Text = "Replace All";
+        this.ButtonReplaceAll.Click += new global::System.EventHandler(this.ButtonReplaceAll_Click);
+        //
+        //ButtonAll
+        //
+        this.ButtonAll.Location = new global::System.Drawing.Point(335, 39);
+        this.ButtonAll.Name = "ButtonAll";
+        this.ButtonAll.Size = new global::System.Drawing.Size(100, 23);
+        this.ButtonAll.TabIndex = 9;
+        this.ButtonAll.Text = "Replace...";
+        this.ButtonAll.Click += new global::System.EventHandler(this.ButtonAll_Click);
+        //
+        //ButtonClose
+        //
+        this.ButtonClose.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
+        this.ButtonClose.Location = new global::System.Drawing.Point(335, 97);
+        this.ButtonClose.Name = "ButtonClose";
+        this.ButtonClose.Size = new global::System.Drawing.Size(100, 23);
+        this.ButtonClose.TabIndex = 10;
+        this.ButtonClose.Text = "Close";
+        //
+        //MainForm
+        //
+        this.AcceptButton = this.ButtonFind;
+        this.CancelButton = this.ButtonClose;
+        this.ClientSize = new global::System.Drawing.Size(447, 132);
+        this.Controls.Add(this.LabelFind);
+        this.Controls.Add(this.TextBoxInfo);
+        this.Controls.Add(this.LabelReplace);
+        this.Controls.Add(this.TextBoxReplace);
+        this.Controls.Add(this.CheckBoxMatchCase);
+        this.Controls.Add(this.CheckBoxWord);
+        this.Controls.Add(this.ButtonFind);
+        this.Controls.Add(this.ButtonReplace);
+        this.Controls.Add(this.ButtonReplaceAll);
+        this.Controls.Add(this.ButtonAll);
+        this.Controls.Add(this.ButtonClose);
+        this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.Name = "MainForm";
+        this.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterParent;
+        this.Text = "Find";
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
 }
 
 #pragma warning restore 1591
