@@ -68,6 +68,7 @@ namespace Man.Windows.Forms
             this._tabLength = 4;
             this.contextMenuStrip1.RenderMode = ToolStripRenderMode.System;
             this.ContextMenuStrip = this.contextMenuStrip1;
+            this.ContextMenu = null;    //Mono の TextBox が持つ既定のメニューより contextMenuStrip1 を優先させる
             this._inUndoRedo = false;
             this._canUndo = false;
             this._canRedo = false;
@@ -212,6 +213,19 @@ namespace Man.Windows.Forms
                 }
                 return true;
             }
+            else if ((keyData & Keys.Control) == Keys.Control && (keyData & Keys.KeyCode) == Keys.F)//Ctrl + F
+            {
+                ShowSearchDialog();
+                return true;
+            }
+            else if ((keyData & Keys.Control) == Keys.Control && (keyData & Keys.KeyCode) == Keys.H)//Ctrl + H
+            {
+                if (!this.ReadOnly && this.Enabled)
+                {
+                    ShowReplaceDialog();
+                }
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
@@ -227,7 +241,7 @@ namespace Man.Windows.Forms
             get
             {
                 this._canUndo = false;
-                if (0 < this._hMax)//以前に１回でも、テキストが変更されていれば。
+                if (0 < this._hIndex)//１つ前のバッファがあれば。
                 {
                     this._canUndo = true;
                 }
