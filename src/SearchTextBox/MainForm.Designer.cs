@@ -20,7 +20,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     private global::System.Windows.Forms.Button ButtonReplace;
     private global::System.Windows.Forms.Label LabelFind;
     private global::System.Windows.Forms.TextBox TextBoxReplace;
-    private global::System.Windows.Forms.TextBox TextBoxInfo;
+    private global::System.Windows.Forms.TextBox TextBoxFind;
     private global::System.Windows.Forms.Label LabelReplace;
     private global::System.Windows.Forms.CheckBox CheckBoxMatchCase;
     private global::System.Windows.Forms.Button ButtonAll;
@@ -33,7 +33,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     private void InitializeComponent()
     {
         this.LabelFind = new global::System.Windows.Forms.Label();
-        this.TextBoxInfo = new global::System.Windows.Forms.TextBox();
+        this.TextBoxFind = new global::System.Windows.Forms.TextBox();
         this.LabelReplace = new global::System.Windows.Forms.Label();
         this.TextBoxReplace = new global::System.Windows.Forms.TextBox();
         this.CheckBoxMatchCase = new global::System.Windows.Forms.CheckBox();
@@ -53,12 +53,12 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         this.LabelFind.TabIndex = 0;
         this.LabelFind.Text = "Find what:";
         //
-        //TextBoxInfo
+        //TextBoxFind
         //
-        this.TextBoxInfo.Location = new global::System.Drawing.Point(100, 12);
-        this.TextBoxInfo.Name = "TextBoxInfo";
-        this.TextBoxInfo.Size = new global::System.Drawing.Size(220, 20);
-        this.TextBoxInfo.TabIndex = 1;
+        this.TextBoxFind.Location = new global::System.Drawing.Point(100, 12);
+        this.TextBoxFind.Name = "TextBoxFind";
+        this.TextBoxFind.Size = new global::System.Drawing.Size(220, 20);
+        this.TextBoxFind.TabIndex = 1;
         //
         //LabelReplace
         //
@@ -142,7 +142,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         this.CancelButton = this.ButtonClose;
         this.ClientSize = new global::System.Drawing.Size(447, 132);
         this.Controls.Add(this.LabelFind);
-        this.Controls.Add(this.TextBoxInfo);
+        this.Controls.Add(this.TextBoxFind);
         this.Controls.Add(this.LabelReplace);
         this.Controls.Add(this.TextBoxReplace);
         this.Controls.Add(this.CheckBoxMatchCase);

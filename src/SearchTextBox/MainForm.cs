@@ -43,7 +43,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     /// <summary>
     /// 置換モード（true）か検索モード（false）かを設定します。
     /// </summary>
-    internal void SetControl(bool replace)
+    internal void SetReplaceMode(bool replace)
     {
         this.replaceMode = replace;
     }
@@ -66,7 +66,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     /// </summary>
     private bool IsMatchAt(string text, int index)
     {
-        string find = this.TextBoxInfo.Text;
+        string find = this.TextBoxFind.Text;
         StringComparison comparison = this.CheckBoxMatchCase.Checked ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
         if (string.Compare(text, index, find, 0, find.Length, comparison) != 0)
         {
@@ -90,7 +90,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     /// </summary>
     private int FindFrom(string text, int start)
     {
-        for (int i = start; i + this.TextBoxInfo.Text.Length <= text.Length; i++)
+        for (int i = start; i + this.TextBoxFind.Text.Length <= text.Length; i++)
         {
             if (this.IsMatchAt(text, i))
             {
@@ -105,7 +105,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     /// </summary>
     private void FindNext()
     {
-        string find = this.TextBoxInfo.Text;
+        string find = this.TextBoxFind.Text;
         string text = this.targetTextBox.Text;
         int index = this.FindFrom(text, this.targetTextBox.SelectionStart + this.targetTextBox.SelectionLength);
         if (index < 0)
@@ -123,14 +123,14 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
 
     private void ButtonFind_Click(object sender, EventArgs e)
     {
-        if (this.TextBoxInfo.Text.Length == 0) return;
+        if (this.TextBoxFind.Text.Length == 0) return;
         this.FindNext();
     }
 
     private void ButtonReplace_Click(object sender, EventArgs e)
     {
-        if (this.TextBoxInfo.Text.Length == 0) return;
-        if (this.targetTextBox.SelectionLength == this.TextBoxInfo.Text.Length
+        if (this.TextBoxFind.Text.Length == 0) return;
+        if (this.targetTextBox.SelectionLength == this.TextBoxFind.Text.Length
             && this.IsMatchAt(this.targetTextBox.Text, this.targetTextBox.SelectionStart))
         {
             this.targetTextBox.SelectedText = this.TextBoxReplace.Text;
@@ -143,7 +143,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     /// </summary>
     private void ButtonReplaceAll_Click(object sender, EventArgs e)
     {
-        string find = this.TextBoxInfo.Text;
+        string find = this.TextBoxFind.Text;
         if (find.Length == 0) return;
         string text = this.targetTextBox.Text;
         global::System.Text.StringBuilder result = new global::System.Text.StringBuilder();

@@ -144,7 +144,7 @@ namespace Man.Windows.Forms
 		{
 			MainForm dlg = new MainForm();
 			dlg.SetControl(this);
-			dlg.SetControl(boolRemplacer);
+			dlg.SetReplaceMode(boolRemplacer);
 			dlg.ShowDialog(this);
 		}
 

@@ -16,7 +16,7 @@ public class MainFormTests : Ui
     {
         WithDialog(replace ? (Action)this.box.ShowReplaceDialog : this.box.ShowSearchDialog, dialog =>
         {
-            dialog.Controls["TextBoxInfo"].Text = find;
+            dialog.Controls["TextBoxFind"].Text = find;
             dialog.Controls["TextBoxReplace"].Text = "X";
             act(dialog);
         });
@@ -54,7 +54,7 @@ public class MainFormTests : Ui
             Click(dialog, "ButtonFind");
             found += this.Selection() + " ";
             ((CheckBox)dialog.Controls["CheckBoxMatchCase"]).Checked = true;
-            dialog.Controls["TextBoxInfo"].Text = "ab";
+            dialog.Controls["TextBoxFind"].Text = "ab";
             Click(dialog, "ButtonFind");
             found += this.Selection() + " ";
             ((CheckBox)dialog.Controls["CheckBoxWord"]).Checked = true;
