@@ -140,17 +140,17 @@ namespace Man.Windows.Forms
 		/// <summary>
 		/// find dialogをひらきます。
 		/// </summary>
-		private void ShowFindDialog(bool boolRemplacer)
+		private void ShowFindDialog(bool replace)
 		{
 			MainForm dlg = new MainForm();
 			dlg.SetControl(this);
-			dlg.SetReplaceMode(boolRemplacer);
+			dlg.SetReplaceMode(replace);
 			dlg.ShowDialog(this);
 		}
 
-		internal void SetTabStops(int i)
+		internal void SetTabStops(int tabStop)
 		{
-			SendMessage(Handle, 0x00CB/*EM_SETTABSTOPS*/, 1, new int[] {i});
+			SendMessage(Handle, 0x00CB/*EM_SETTABSTOPS*/, 1, new int[] {tabStop});
 		}
 
 		[Browsable(false)]
@@ -185,7 +185,7 @@ namespace Man.Windows.Forms
 	
         private void UI_TextChanged(object sender, EventArgs e)
         {
-            this.SetControl();  //テキスト変更時にBufferの値をセットする。
+            this.AddUndoEntry();  //テキスト変更時にBufferの値をセットする。
 
         }
 
@@ -303,12 +303,11 @@ namespace Man.Windows.Forms
 
             //インデックスを一つ戻して、
             --this._hIndex;
-            int intIndex = this._hIndex;
 
-            this.Text = this._hBuffer[intIndex].text;
+            this.Text = this._hBuffer[this._hIndex].text;
 
-            SelectionStart = this._hBuffer[intIndex].selectionStart;
-            SelectionLength = this._hBuffer[intIndex].selectionLength;
+            SelectionStart = this._hBuffer[this._hIndex].selectionStart;
+            SelectionLength = this._hBuffer[this._hIndex].selectionLength;
 
             ScrollToCaret();//カーソルが見えるようにテキストボックスをスクロール
         }
@@ -324,12 +323,11 @@ namespace Man.Windows.Forms
 
             //インデックスを一つ進めて、
             ++this._hIndex;
-            int intIndex = this._hIndex;
 
-            this.Text = this._hBuffer[intIndex].text;
+            this.Text = this._hBuffer[this._hIndex].text;
 
-            SelectionStart = this._hBuffer[intIndex].selectionStart;
-            SelectionLength = this._hBuffer[intIndex].selectionLength;
+            SelectionStart = this._hBuffer[this._hIndex].selectionStart;
+            SelectionLength = this._hBuffer[this._hIndex].selectionLength;
 
             ScrollToCaret();//カーソルが見えるようにテキストボックスをスクロール
         }
@@ -337,26 +335,26 @@ namespace Man.Windows.Forms
         /// <summary>
         /// 第２バッファにセットする（標準では 'Text'プロパティがセット可能になったタイミングでに使用する）
         /// </summary>
-        private void SetControl()
+        private void AddUndoEntry()
         {
             if (this._inUndoRedo)
             {
                 this._inUndoRedo = false;
                 return; //元に戻す/やり直し の際には第２バッファを操作しない
             }
-            ArrayList lstBuffer = new ArrayList();
+            ArrayList buffer = new ArrayList();
             for (int i = 0; i <= this._hIndex; i++)
             {
-                lstBuffer.Add(this._hBuffer[i]);
+                buffer.Add(this._hBuffer[i]);
             }
             ++this._hIndex; //新規が一つ追加される為、そのデータを受け入れられるように、インデックスを一つ進める。
-            UndoEntry sb = new UndoEntry();
-            sb.selectionLength = SelectionLength;
-            sb.selectionStart = SelectionStart;
-            sb.text = Text;
-            lstBuffer.Add(sb);  //直近でのバッファリング
+            UndoEntry entry = new UndoEntry();
+            entry.selectionLength = SelectionLength;
+            entry.selectionStart = SelectionStart;
+            entry.text = Text;
+            buffer.Add(entry);  //直近でのバッファリング
 
-            this._hBuffer = (UndoEntry[])lstBuffer.ToArray(typeof(UndoEntry));  //バッファを配列に変換し、格納
+            this._hBuffer = (UndoEntry[])buffer.ToArray(typeof(UndoEntry));  //バッファを配列に変換し、格納
             this._hMax = this._hIndex;     //インデックスを進めて、最大インデックスを直近の状態に更新
             
         }
@@ -620,11 +618,11 @@ namespace Man.Windows.Forms
                 this.selectionStart = 0;
                 this.text = string.Empty;
             }
-            internal UndoEntry(int inSelectionLength, int inSelectionStart, string instrText)
+            internal UndoEntry(int selectionLength, int selectionStart, string text)
             {
-                this.selectionLength = inSelectionLength;
-                this.selectionStart = inSelectionStart;
-                this.text = instrText;
+                this.selectionLength = selectionLength;
+                this.selectionStart = selectionStart;
+                this.text = text;
             }
 
             internal int selectionLength;      //選択文字列の長さ
