@@ -23,7 +23,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     private global::System.Windows.Forms.TextBox TextBoxFind;
     private global::System.Windows.Forms.Label LabelReplace;
     private global::System.Windows.Forms.CheckBox CheckBoxMatchCase;
-    private global::System.Windows.Forms.Button ButtonAll;
+    private global::System.Windows.Forms.Button ButtonReplaceMode;
     private global::System.Windows.Forms.CheckBox CheckBoxWord;
     private global::System.Windows.Forms.Button ButtonFind;
 
@@ -41,7 +41,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         this.ButtonFind = new global::System.Windows.Forms.Button();
         this.ButtonReplace = new global::System.Windows.Forms.Button();
         this.ButtonReplaceAll = new global::System.Windows.Forms.Button();
-        this.ButtonAll = new global::System.Windows.Forms.Button();
+        this.ButtonReplaceMode = new global::System.Windows.Forms.Button();
         this.ButtonClose = new global::System.Windows.Forms.Button();
         this.SuspendLayout();
         //
@@ -118,14 +118,14 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         this.ButtonReplaceAll.Text = "Replace All";
         this.ButtonReplaceAll.Click += new global::System.EventHandler(this.ButtonReplaceAll_Click);
         //
-        //ButtonAll
+        //ButtonReplaceMode
         //
-        this.ButtonAll.Location = new global::System.Drawing.Point(335, 39);
-        this.ButtonAll.Name = "ButtonAll";
-        this.ButtonAll.Size = new global::System.Drawing.Size(100, 23);
-        this.ButtonAll.TabIndex = 9;
-        this.ButtonAll.Text = "Replace...";
-        this.ButtonAll.Click += new global::System.EventHandler(this.ButtonAll_Click);
+        this.ButtonReplaceMode.Location = new global::System.Drawing.Point(335, 39);
+        this.ButtonReplaceMode.Name = "ButtonReplaceMode";
+        this.ButtonReplaceMode.Size = new global::System.Drawing.Size(100, 23);
+        this.ButtonReplaceMode.TabIndex = 9;
+        this.ButtonReplaceMode.Text = "Replace...";
+        this.ButtonReplaceMode.Click += new global::System.EventHandler(this.ButtonReplaceMode_Click);
         //
         //ButtonClose
         //
@@ -150,7 +150,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         this.Controls.Add(this.ButtonFind);
         this.Controls.Add(this.ButtonReplace);
         this.Controls.Add(this.ButtonReplaceAll);
-        this.Controls.Add(this.ButtonAll);
+        this.Controls.Add(this.ButtonReplaceMode);
         this.Controls.Add(this.ButtonClose);
         this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;

@@ -29,7 +29,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         // Visible
         if (this.targetTextBox.ReadOnly)
         {
-            this.ButtonAll.Visible = false;
+            this.ButtonReplaceMode.Visible = false;
         }
     }
     /// <summary>
@@ -58,7 +58,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
         this.TextBoxReplace.Visible = this.replaceMode;
         this.ButtonReplace.Visible = this.replaceMode;
         this.ButtonReplaceAll.Visible = this.replaceMode;
-        this.ButtonAll.Visible = !this.replaceMode;
+        this.ButtonReplaceMode.Visible = !this.replaceMode;
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ internal sealed partial class MainForm : global::System.Windows.Forms.Form
     /// <summary>
     /// 検索ダイアログから置換ダイアログに切り替えます。
     /// </summary>
-    private void ButtonAll_Click(object sender, EventArgs e)
+    private void ButtonReplaceMode_Click(object sender, EventArgs e)
     {
         this.replaceMode = true;
         this.SetControl();

@@ -115,22 +115,22 @@ public class MainFormTests : Ui
     }
 
     [Fact]
-    public void ButtonAllSwitchesToReplaceAndIsHiddenForReadOnly()
+    public void ButtonReplaceModeSwitchesToReplaceAndIsHiddenForReadOnly()
     {
         bool replaceShown = false;
         string title = null;
         this.Dialog(false, "", dialog =>
         {
             Assert.False(dialog.Controls["TextBoxReplace"].Visible);
-            Click(dialog, "ButtonAll");
-            replaceShown = dialog.Controls["TextBoxReplace"].Visible && !dialog.Controls["ButtonAll"].Visible;
+            Click(dialog, "ButtonReplaceMode");
+            replaceShown = dialog.Controls["TextBoxReplace"].Visible && !dialog.Controls["ButtonReplaceMode"].Visible;
             title = dialog.Text;
         });
         Assert.True(replaceShown);
         Assert.Equal("Replace", title);
         this.box.ReadOnly = true;
-        bool allShown = true;
-        this.Dialog(false, "", dialog => allShown = dialog.Controls["ButtonAll"].Visible);
-        Assert.False(allShown);
+        bool replaceModeShown = true;
+        this.Dialog(false, "", dialog => replaceModeShown = dialog.Controls["ButtonReplaceMode"].Visible);
+        Assert.False(replaceModeShown);
     }
 }
